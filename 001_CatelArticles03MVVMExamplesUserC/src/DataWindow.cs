@@ -5,7 +5,7 @@ namespace Catel.Windows
     using System.Windows.Controls;
 
     /// <summary>
-    /// Buttons of a <see cref="DataWindow{TViewModel}"/>.
+    /// Buttons of a data window.
     /// </summary>
     public enum DataWindowMode
     {
